@@ -13,8 +13,7 @@ namespace Autodesk.AutoCAD.Runtime
     [AttributeUsage(AttributeTargets.Method)]
     public class CommandMethodAttribute : Attribute
     {
-        public CommandMethodAttribute(string globalName) { GlobalName = globalName; }
-        public string GlobalName { get; }
+        public CommandMethodAttribute(string globalName) { }
     }
 }
 
@@ -255,8 +254,9 @@ namespace Autodesk.AutoCAD.EditorInput
             foreach (string word in line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
             {
                 long handle;
-                if (long.TryParse(word, out handle) && database.objects.ContainsKey(handle)
-                    && filter.Passes(database.objects[handle]))
+                DBObject obj;
+                if (long.TryParse(word, out handle) && database.objects.TryGetValue(handle, out obj)
+                    && filter.Passes(obj))
                     ids.Add(new ObjectId(database, handle));
             }
             if (ids.Count == 0)
