@@ -39,6 +39,7 @@ namespace Attribute_Editor_X
                 vm.att_list.Add(vm.new_attribute);
 
                 Properties.Settings.Default.att_list = Helper.serialize_string_list(vm.att_list.ToList());
+                Properties.Settings.Default.Save();
 
                 this.Close();
             }
@@ -66,6 +67,7 @@ namespace Attribute_Editor_X
                 vm.msg = "attribute added, continue adding more";
 
                 Properties.Settings.Default.att_list = Helper.serialize_string_list(vm.att_list.ToList());
+                Properties.Settings.Default.Save();
             }
         }
 

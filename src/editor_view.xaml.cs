@@ -39,6 +39,7 @@ namespace Attribute_Editor_X
             // unchanged.
             vm.att_list.Remove(vm.att_delete);
             Properties.Settings.Default.att_list = Helper.serialize_string_list(vm.att_list.ToList());
+            Properties.Settings.Default.Save();
         }
 
         private void Clear_All_Click(object sender, RoutedEventArgs e)
